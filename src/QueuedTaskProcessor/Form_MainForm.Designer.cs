@@ -554,10 +554,10 @@ namespace de_rentarix_ixemdi
                 XmlFileName = saveFileDialog_SaveXML.FileName;
             }
             saveCurrentTaskListToXmlFile(XmlFileName);
-            if (saveFileDialog_SaveXML.FileName.Length > 0)
+            if (XmlFileName.Length > 0)
             {
-                TaskListPath = saveFileDialog_SaveXML.FileName;
-                addRecentFile(saveFileDialog_SaveXML.FileName);
+                TaskListPath = XmlFileName;
+                addRecentFile(XmlFileName);
             }
 
             isTaskListSaved = true;
@@ -895,7 +895,7 @@ namespace de_rentarix_ixemdi
         private string OriginalEnding(string Location)
         {
             System.Text.RegularExpressions.MatchCollection mc;
-            System.Text.RegularExpressions.Regex regex = new System.Text.RegularExpressions.Regex(@"[^\\]*$");
+            System.Text.RegularExpressions.Regex regex = new System.Text.RegularExpressions.Regex(@"[^\\/]*$");
 
             mc = regex.Matches(Location);
             return mc[0].Value;
@@ -974,6 +974,9 @@ namespace de_rentarix_ixemdi
                                                                                 qt.MailToAddresses,
                                                                                 MailSubject,
                                                                                 MailContent );
+            if (qt.MailCcAddresses.Length > 0) mail.CC.Add(qt.MailCcAddresses);
+            if (qt.MailBccAddresses.Length > 0) mail.Bcc.Add(qt.MailBccAddresses);
+            mail.IsBodyHtml = (qt.MailFormat == "html");
 
             string SmtpServerName;
             string SmtpServerPort;
@@ -1001,7 +1004,7 @@ namespace de_rentarix_ixemdi
                 if (AttF.LinkMode == "at_once")
                 {
                     System.Net.Mail.Attachment TmpAtt;
-                    string tmpFile = Properties.Settings.Default.TmpDirectory + @"\" + this.OriginalEnding(AttF.Location);
+                    string tmpFile = System.IO.Path.Combine(Properties.Settings.Default.TmpDirectory, this.OriginalEnding(AttF.Location));
                     textBox_RunningLog.AppendText(rm.GetString("lbl_creating_tmp_file") + " " + tmpFile + "\r\n");
 
                     if (!System.IO.File.Exists(tmpFile))
@@ -1144,7 +1147,7 @@ namespace de_rentarix_ixemdi
                 System.IO.FileInfo[] files = tmpDir.GetFiles();
                 foreach (System.IO.FileInfo f in files)
                 {
-                    System.IO.File.Delete(de_rentarix_ixemdi.Properties.Settings.Default.TmpDirectory + "\\" + f.Name);
+                    System.IO.File.Delete(System.IO.Path.Combine(de_rentarix_ixemdi.Properties.Settings.Default.TmpDirectory, f.Name));
                 }
             }
             catch (System.Exception ex)
