@@ -120,8 +120,10 @@ namespace de_rentarix_ixemdi.Tests
             T.Click(f, "enableSelectedTaskToolStripMenuItem_Click");
             string[] before = FieldsOf(T.Task(f, 1));
 
+            T.Get<SaveFileDialog>(f, "saveFileDialog_SaveXML").FileName = Path.Combine(T.NewDir(), "saved-as-earlier.xml");
             T.Click(f, "toolStripButton_SaveTaskList_Click");
             Assert.IsFalse(T.Get<ToolStripButton>(f, "toolStripButton_SaveTaskList").Enabled);
+            Assert.AreEqual(T.Settings["XmlDataFile"], T.Get<ToolStripStatusLabel>(f, "toolStripStatusLabel_CurrentFileName").Text);
             T.Call(f, "openTaskList", (string)T.Settings["XmlDataFile"]);
 
             Assert.IsTrue(T.Task(f, 1).isActive);
