@@ -244,7 +244,7 @@ namespace de_rentarix_ixemdi.Tests
             StringAssert.Contains("unsaved changes", seen.Single());
             Assert.IsFalse(f.IsDisposed);
 
-            T.Answering(DialogResult.No, () => f.Close());
+            T.Answering(DialogResult.No, () => T.Click(f, "exitToolStripMenuItem_Click"));
             Assert.IsTrue(f.IsDisposed);
             Assert.IsFalse(File.Exists(tmpFile));
         }

@@ -1226,7 +1226,7 @@ namespace de_rentarix_ixemdi
         }
         private void exitToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
-            System.Windows.Forms.Application.Exit();
+            this.Close();
         }
 
         private void settingsToolStripMenuItem1_Click(object sender, System.EventArgs e)
