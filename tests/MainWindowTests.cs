@@ -55,6 +55,15 @@ namespace de_rentarix_ixemdi.Tests
         }
 
         [Test]
+        public void Start_EndsWhenTheFirstWarningIsCancelled()
+        {
+            T.Settings["XmlDataFile"] = "/nowhere/tasks.xml";
+            var seen = T.Cancelling(() => { f = new Form_MainForm(); f.Show(); });
+            Assert.AreEqual(1, seen.Count);
+            Assert.IsTrue(f.IsDisposed);
+        }
+
+        [Test]
         public void New_EmptiesTheListUnderTheDefaultName()
         {
             f = T.StartMainForm();

@@ -34,6 +34,7 @@ namespace de_rentarix_ixemdi
                 if (result == System.Windows.Forms.DialogResult.Cancel)
                 {
                     System.Windows.Forms.Application.Exit();
+                    return;
                 }
                 if (System.IO.File.Exists("TaskList.xml"))
                 {
