@@ -96,11 +96,15 @@ namespace de_rentarix_ixemdi.Tests
             QueuedTask every = StartWithBothTasks();
             every.SendEveryValue = 3;
             every.SendEveryUnit = "s";
-            for (int round = 0; round < 5; round++) T.Call(f, "walkNextRound");
+            T.Call(f, "walkNextRound");
+            Assert.AreEqual("3 s", T.TaskListView(f).Items[1].SubItems[3].Text);
+            for (int round = 1; round < 4; round++) T.Call(f, "walkNextRound");
+            Assert.AreEqual(new[] { 2, 2 }, new[] { T.Task(f, 0).RunCounter, every.RunCounter }, "pauses of 2 s, every 3 s");
 
+            T.Call(f, "walkNextRound");
             Assert.AreEqual(3, T.Task(f, 0).RunCounter);
             Assert.AreEqual("finished", T.TaskListView(f).Items[0].SubItems[3].Text);
-            Assert.AreEqual(3, every.RunCounter);
+            Assert.AreEqual(2, every.RunCounter);
             Assert.IsTrue(T.Get<bool>(f, "isRunning"));
 
             every.isActive = false;
@@ -108,7 +112,7 @@ namespace de_rentarix_ixemdi.Tests
             T.Call(f, "walkNextRound");
             Assert.IsFalse(T.Get<bool>(f, "isRunning"));
             StringAssert.Contains("Task list finished", T.Log(f));
-            Assert.AreEqual(6, sink.Messages.Count);
+            Assert.AreEqual(5, sink.Messages.Count);
         }
 
         [Test]

@@ -1096,11 +1096,11 @@ namespace de_rentarix_ixemdi
                     // arm timer if
                     if (QT.doSendEvery)
                     {
-                        QT.nextRunInS = this.calcDownToSeconds(QT.SendEveryValue, QT.SendEveryUnit) - 1;
+                        QT.nextRunInS = this.calcDownToSeconds(QT.SendEveryValue, QT.SendEveryUnit);
                     }
                     if (QT.doSendXTimes && (QT.RunCounter < QT.SendXTimesValue))
                     {
-                        QT.nextRunInS = this.calcDownToSeconds(QT.SendPausesValue, QT.SendPausesUnit) - 1;
+                        QT.nextRunInS = this.calcDownToSeconds(QT.SendPausesValue, QT.SendPausesUnit);
                     }
                 }
                 else
