@@ -74,6 +74,12 @@ namespace de_rentarix_ixemdi.Tests
                 T.Call(dialog, "storeFormValuesToTask");
                 Assert.AreEqual(before, MainWindowTests.FieldsOf(dialog.MQT));
             }
+            var unticked = new Form_AddNewTask("modify", T.Task(f, 1).Copy());
+            T.Get<CheckBox>(unticked, "checkBox_MailCc").Checked = false;
+            T.Get<CheckBox>(unticked, "checkBox_MailBcc").Checked = false;
+            T.Call(unticked, "storeFormValuesToTask");
+            Assert.AreEqual(new[] { "", "" }, new[] { unticked.MQT.MailCcAddresses, unticked.MQT.MailBccAddresses });
+            Assert.IsFalse(T.Get<CheckBox>(new Form_AddNewTask("modify", unticked.MQT), "checkBox_MailCc").Checked);
         }
 
         [Test]

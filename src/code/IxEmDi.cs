@@ -186,8 +186,8 @@ namespace de_rentarix_ixemdi {
             this.MQT.MailFromName = this.textBox_MailFromName.Text;
             this.MQT.MailFromEMailAddress = this.textBox_MailFromEMailAddress.Text;
             this.MQT.MailToAddresses = this.textBox_MailToAddresses.Text;
-            this.MQT.MailCcAddresses = this.textBox_MailCcAddresses.Text;
-            this.MQT.MailBccAddresses = this.textBox_MailBccAddresses.Text;
+            this.MQT.MailCcAddresses = this.checkBox_MailCc.Checked ? this.textBox_MailCcAddresses.Text : "";
+            this.MQT.MailBccAddresses = this.checkBox_MailBcc.Checked ? this.textBox_MailBccAddresses.Text : "";
             this.MQT.MailSubject = this.textBox_MailSubject.Text;
             this.MQT.MailContent = this.textBox_MailContent.Text;
             if (this.radioButton_MailFormatText.Checked) {
