@@ -94,7 +94,7 @@ namespace de_rentarix_ixemdi.Tests
             File.WriteAllText(other, T.TwoTasks.Replace("Three times", "Other list"));
 
             T.Get<OpenFileDialog>(f, "openFileDialog_LoadXML").FileName = other;
-            T.Cancelling(() => T.Click(f, "openToolStripMenuItem_Click"));
+            T.Answering(DialogResult.OK, () => T.Click(f, "openToolStripMenuItem_Click"));
 
             Assert.AreEqual("Other list", T.Task(f, 0).TaskName);
             Assert.AreEqual(other, T.Get<ToolStripMenuItem>(f, "x1ToolStripMenuItem").Text);
@@ -161,8 +161,10 @@ namespace de_rentarix_ixemdi.Tests
             Assert.AreEqual(1, seen.Count);
             Assert.IsFalse(T.Get<bool>(f, "isTaskListSaved"));
 
-            seen = T.Cancelling(() => T.Call(f, "saveCurrentTaskListToXmlFile", "/nowhere/dir/tasks.xml"));
+            seen = T.Cancelling(() => T.Call(f, "saveCurrentTaskList", "/nowhere/dir/tasks.xml"));
             StringAssert.StartsWith("The task list could not be written", seen.Single());
+            Assert.IsFalse(T.Get<bool>(f, "isTaskListSaved"), "a failed save leaves the list unsaved");
+            Assert.AreEqual("TaskList.xml", T.Get<ToolStripStatusLabel>(f, "toolStripStatusLabel_CurrentFileName").Text);
         }
 
         [Test]

@@ -54,6 +54,10 @@ namespace de_rentarix_ixemdi.Tests
         {
             var seen = T.Cancelling(() => T.Click(SmtpTestDialog(T.FreePort()), "button_SmtpTest_Click"));
             Assert.AreNotEqual("The test mail was sent.", seen.Single());
+            var noPort = SmtpTestDialog(sink.Port);
+            T.Get<TextBox>(noPort, "textBox_SmtpPort").Text = "";
+            seen = T.Cancelling(() => T.Click(noPort, "button_SmtpTest_Click"));
+            Assert.AreNotEqual("The test mail was sent.", seen.Single(), "an empty port is reported too");
             Assert.IsEmpty(sink.Messages);
         }
 
@@ -207,9 +211,13 @@ namespace de_rentarix_ixemdi.Tests
         {
             QueuedTask second = StartWithBothTasks();
             T.Task(f, 0).isActive = false;
+            second.Attachments.Add(new AttachedFile { LinkMode = "at_once", Location = "D:\\other\\hello.txt", ContentBase64 = "V29ybGQ=" });
             T.Call(f, "walkNextRound");
-            string tmpFile = Path.Combine((string)T.Settings["TmpDirectory"], "hello.txt");
-            Assert.AreEqual("Hello", File.ReadAllText(tmpFile));
+            StringAssert.Contains("SGVsbG8=", sink.Messages[0]);
+            StringAssert.Contains("V29ybGQ=", sink.Messages[0], "an embedded file of the same name keeps its own content");
+            string tmpFile = Path.Combine((string)T.Settings["TmpDirectory"], "4_0_hello.txt");
+            using (var sent = new FileStream(tmpFile, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+                Assert.AreEqual('H', sent.ReadByte(), "the sent mail no longer holds the file");
 
             T.Click(f, "button_PauseQueue_Click");
             T.Shut(f);

@@ -34,6 +34,11 @@ namespace de_rentarix_ixemdi.Tests
             Assert.IsFalse(enqueue.Enabled, "no subject yet");
             Type(dialog, "textBox_MailSubject", "Hello");
             Assert.IsTrue(enqueue.Enabled);
+            Type(dialog, "textBox_SendPausesValue", "");
+            var seen = T.Cancelling(() => T.Click(dialog, "button_enqueueTask_Click"));
+            Assert.AreEqual(1, seen.Count, "an empty number is reported");
+            Assert.IsNull(dialog.MQT.TaskName, "and nothing is enqueued");
+            Type(dialog, "textBox_SendPausesValue", "10");
             T.Click(dialog, "button_enqueueTask_Click");
 
             f = T.StartMainForm();
@@ -95,12 +100,15 @@ namespace de_rentarix_ixemdi.Tests
             OpenFileDialog chooser = T.Get<OpenFileDialog>(form, "openFileDialog_AddAttachment");
 
             chooser.FileName = embedded;
-            T.Cancelling(() => T.Click(form, "toolStripButton1_Click"));
-            T.Cancelling(() => T.Click(form, "toolStripButton1_Click"));
+            T.Answering(DialogResult.OK, () => T.Click(form, "toolStripButton1_Click"));
+            T.Answering(DialogResult.OK, () => T.Click(form, "toolStripButton1_Click"));
             chooser.FileName = linked;
+            T.Answering(DialogResult.OK, () => T.Click(form, "toolStripButton_linkAttachment_Click"));
+            T.Cancelling(() => T.Click(form, "toolStripButton1_Click"));
+            chooser.FileName = embedded;
             T.Cancelling(() => T.Click(form, "toolStripButton_linkAttachment_Click"));
 
-            Assert.AreEqual(2, att.Count, "the same file is attached once");
+            Assert.AreEqual(2, att.Count, "the same file is attached once, a cancelled choice not at all");
             AttachedFile first = (AttachedFile)att[0], second = (AttachedFile)att[1];
             Assert.AreEqual(File.ReadAllBytes(embedded), Convert.FromBase64String(first.ContentBase64));
             Assert.AreEqual(new object[] { "at_once", 3000L, "on_sending", "" }, new object[] { first.LinkMode, first.SizeInBytes, second.LinkMode, second.ContentBase64 });

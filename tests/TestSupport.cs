@@ -40,7 +40,8 @@ namespace de_rentarix_ixemdi.Tests
             return Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "ixemdi-" + Guid.NewGuid().ToString("N"))).FullName;
         }
 
-        // Runs the action; every modal window it opens is answered with the given result. Returns their messages.
+        // Runs the action; every modal window it opens is answered with the given result (OK through the
+        // window's accept button where it has one, as a file dialog takes its choice only from it). Returns their messages.
         public static List<string> Answering(DialogResult answer, Action action)
         {
             var seen = new List<string>();
@@ -51,7 +52,8 @@ namespace de_rentarix_ixemdi.Tests
                 {
                     FieldInfo text = f.GetType().GetField("msgbox_text", All);
                     seen.Add(text != null ? (string)text.GetValue(f) : f.Text);
-                    f.DialogResult = answer;
+                    if (answer == DialogResult.OK && f.AcceptButton != null) f.AcceptButton.PerformClick();
+                    else f.DialogResult = answer;
                 }
             };
             timer.Start();

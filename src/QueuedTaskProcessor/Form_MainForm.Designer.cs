@@ -287,7 +287,7 @@ namespace de_rentarix_ixemdi
         /*
          * WRITE QUEUE TO XML
          */
-        private void saveCurrentTaskListToXmlFile(string XmlFileName)
+        private bool saveCurrentTaskListToXmlFile(string XmlFileName)
         {
 
             try
@@ -431,7 +431,9 @@ namespace de_rentarix_ixemdi
             catch (System.Exception ex)
             {
                 System.Windows.Forms.MessageBox.Show(string.Format(rm.GetString("err_WriteTaskFileXml"), ex.Message));
+                return false;
             }           
+            return true;
 
         }
 
@@ -554,7 +556,10 @@ namespace de_rentarix_ixemdi
                 }
                 XmlFileName = saveFileDialog_SaveXML.FileName;
             }
-            saveCurrentTaskListToXmlFile(XmlFileName);
+            if (!saveCurrentTaskListToXmlFile(XmlFileName))
+            {
+                return;
+            }
             if (XmlFileName.Length > 0)
             {
                 TaskListPath = XmlFileName;
@@ -575,7 +580,10 @@ namespace de_rentarix_ixemdi
                 return;
             }
 
-            saveCurrentTaskListToXmlFile(saveFileDialog_SaveXML.FileName);
+            if (!saveCurrentTaskListToXmlFile(saveFileDialog_SaveXML.FileName))
+            {
+                return;
+            }
 
             addRecentFile(saveFileDialog_SaveXML.FileName);
             isTaskListSaved = true;
@@ -647,12 +655,19 @@ namespace de_rentarix_ixemdi
                 if (result == System.Windows.Forms.DialogResult.Yes)
                 {
                     saveCurrentTaskList(TaskListPath);
+                    if (!isTaskListSaved)
+                    {
+                        return;
+                    }
                 }
             }
 
             if (fName == null)
             {
-                openFileDialog_LoadXML.ShowDialog();
+                if (openFileDialog_LoadXML.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+                {
+                    return;
+                }
             }
             else
             {
@@ -688,11 +703,18 @@ namespace de_rentarix_ixemdi
                 if (result == System.Windows.Forms.DialogResult.Yes)
                 {
                     saveFileDialog_SaveXML.FileName = TaskListPath;
-                    saveFileDialog_SaveXML.ShowDialog();
+                    if (saveFileDialog_SaveXML.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+                    {
+                        return;
+                    }
                     if (saveFileDialog_SaveXML.FileName.Length > 0)
                     {
                         string TMPSaveFileName = saveFileDialog_SaveXML.FileName;
                         saveCurrentTaskList(TMPSaveFileName);
+                        if (!isTaskListSaved)
+                        {
+                            return;
+                        }
                     }
                     else
                     {
@@ -1000,40 +1022,50 @@ namespace de_rentarix_ixemdi
             }
            
             // Attach files
-            foreach (AttachedFile AttF in qt.Attachments)
+            try
             {
-                if (AttF.LinkMode == "at_once")
+                foreach (AttachedFile AttF in qt.Attachments)
                 {
-                    System.Net.Mail.Attachment TmpAtt;
-                    string tmpFile = System.IO.Path.Combine(Properties.Settings.Default.TmpDirectory, this.OriginalEnding(AttF.Location));
-                    textBox_RunningLog.AppendText(rm.GetString("lbl_creating_tmp_file") + " " + tmpFile + "\r\n");
-
-                    if (!System.IO.File.Exists(tmpFile))
+                    if (AttF.LinkMode == "at_once")
                     {
+                        System.Net.Mail.Attachment TmpAtt;
+                        string tmpFile = System.IO.Path.Combine(Properties.Settings.Default.TmpDirectory, qt.TaskId + "_" + qt.Attachments.IndexOf(AttF) + "_" + this.OriginalEnding(AttF.Location));
+                        textBox_RunningLog.AppendText(rm.GetString("lbl_creating_tmp_file") + " " + tmpFile + "\r\n");
+
                         Base64StringToFile(AttF.ContentBase64, tmpFile);
+                        TmpAtt = new System.Net.Mail.Attachment(tmpFile, "application/octet-stream");
+                        TmpAtt.Name = this.OriginalEnding(AttF.Location);
+                        mail.Attachments.Add(TmpAtt);
                     }
-                    TmpAtt = new System.Net.Mail.Attachment(tmpFile, "application/octet-stream");
-                    mail.Attachments.Add(TmpAtt);
+                    else
+                    {
+                        System.Net.Mail.Attachment TmpAtt 
+                                        =   new System.Net.Mail.Attachment(AttF.Location, "application/octet-stream");
+                        mail.Attachments.Add(TmpAtt);
+                    }
                 }
-                else
+
+                // send mail
+                System.Net.Mail.SmtpClient SmtpConnection;
+                SmtpConnection = new System.Net.Mail.SmtpClient(SmtpServerName, System.Convert.ToInt32(SmtpServerPort));
+
+                if (SmtpServerUserName.Length > 0)
                 {
-                    System.Net.Mail.Attachment TmpAtt 
-                                    =   new System.Net.Mail.Attachment(AttF.Location, "application/octet-stream");
-                    mail.Attachments.Add(TmpAtt);
+                    SmtpConnection.Credentials = new System.Net.NetworkCredential(SmtpServerUserName, SmtpServerPassword);
                 }
+
+                SmtpConnection.Timeout = 3600000;           
+                SmtpConnection.Send(mail);
             }
-
-            // send mail
-            System.Net.Mail.SmtpClient SmtpConnection;
-            SmtpConnection = new System.Net.Mail.SmtpClient(SmtpServerName, System.Convert.ToInt32(SmtpServerPort));
-
-            if (SmtpServerUserName.Length > 0)
+            finally
             {
-                SmtpConnection.Credentials = new System.Net.NetworkCredential(SmtpServerUserName, SmtpServerPassword);
+                // release the attachments' files, so that the temp directory can be written and emptied
+                foreach (System.Net.Mail.Attachment SentAtt in mail.Attachments)
+                {
+                    SentAtt.Dispose();
+                }
+                mail.Dispose();
             }
-
-            SmtpConnection.Timeout = 3600000;           
-            SmtpConnection.Send(mail);
 
             // return computing time, may run longer for big and many attachments
             System.DateTime stopTime = System.DateTime.Now;
@@ -1182,11 +1214,16 @@ namespace de_rentarix_ixemdi
                 if (result == System.Windows.Forms.DialogResult.Yes)
                 {
                     saveFileDialog_SaveXML.FileName = TaskListPath;
-                    saveFileDialog_SaveXML.ShowDialog();
+                    if (saveFileDialog_SaveXML.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+                    {
+                        e.Cancel = true;
+                        return;
+                    }
                     if (saveFileDialog_SaveXML.FileName.Length > 0)
                     {
                         string TMPSaveFileName = saveFileDialog_SaveXML.FileName;
                         saveCurrentTaskList(TMPSaveFileName);
+                        e.Cancel = !isTaskListSaved;
                     }
                     else
                     {

@@ -243,8 +243,7 @@ namespace de_rentarix_ixemdi
 
         private void attachFile()
         {
-            this.openFileDialog_AddAttachment.ShowDialog();
-            if (openFileDialog_AddAttachment.FileName.Length > 0)
+            if (this.openFileDialog_AddAttachment.ShowDialog() == DialogResult.OK && openFileDialog_AddAttachment.FileName.Length > 0)
             {
                 AttachedFile newAttFile = new AttachedFile();
                 newAttFile = this.includeAttachment(this.openFileDialog_AddAttachment.FileName);
@@ -257,8 +256,7 @@ namespace de_rentarix_ixemdi
 
         private void linkAttachFile()
         {
-            this.openFileDialog_AddAttachment.ShowDialog();
-            if (openFileDialog_AddAttachment.FileName.Length > 0)
+            if (this.openFileDialog_AddAttachment.ShowDialog() == DialogResult.OK && openFileDialog_AddAttachment.FileName.Length > 0)
             {
                 AttachedFile newAttFile = new AttachedFile();
                 newAttFile = this.linkAttachment(this.openFileDialog_AddAttachment.FileName);

@@ -159,6 +159,18 @@ namespace de_rentarix_ixemdi {
         private bool FormCheck()
         {
             bool f = true;
+            // the numbers that storeFormValuesToTask converts
+            foreach (System.Windows.Forms.TextBox tb in new System.Windows.Forms.TextBox[] { this.textBox_NumMailsToSend, this.textBox_FixMailSizeValue, this.textBox_IncForValue, this.textBox_SendXTimesValue, this.textBox_SendPausesValue, this.textBox_SendEveryValue }) {
+                try {
+                    Convert.ToInt16(tb.Text);
+                } catch (Exception E) {
+                    System.Windows.Forms.MessageBox.Show(E.Message);
+                    this.tabs.SelectedTab = this.tabScheduling;
+                    tb.Focus();
+                    f = false;
+                    break;
+                }
+            }
             return f;
         }
         private void storeFormValuesToTask()
@@ -280,7 +292,7 @@ namespace de_rentarix_ixemdi {
                     Clt.Credentials = new NetworkCredential(SmtpUser, SmtpPasswd);
                 }
                 Clt.Send(Msg);            
-            } catch (SmtpException E) {
+            } catch (Exception E) {
                 // if Exception has InnerException, get message from InnerException
                 if (E.InnerException != null) {
                     System.Windows.Forms.MessageBox.Show(E.InnerException.Message);
