@@ -3,8 +3,6 @@ namespace de_rentarix_ixemdi
     partial class Form_MainForm
     {
 
-        #region Windows Form Designer generated code
-
         System.Resources.ResourceManager rm = new System.Resources.ResourceManager("de_rentarix_ixemdi.DynamicLabels", System.Reflection.Assembly.GetExecutingAssembly());
         System.Collections.ArrayList TaskList = new System.Collections.ArrayList(50);
         System.Collections.ArrayList RecentlyOpenedFiles = new System.Collections.ArrayList();
@@ -1402,7 +1400,5 @@ namespace de_rentarix_ixemdi
             refreshButtonsAndStatus();
         }
 
-
-        #endregion
     }
 }

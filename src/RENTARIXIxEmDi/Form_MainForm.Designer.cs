@@ -10,7 +10,7 @@ namespace de_rentarix_ixemdi
     public partial class Form_MainForm : System.Windows.Forms.Form
     {
 
-        #region #### FORM DESIGNER VARIABLES ####
+        #region Windows Form Designer generated code
         
         /// <summary>
         /// Required designer variable.
