@@ -100,11 +100,11 @@ namespace de_rentarix_ixemdi.Tests
             OpenFileDialog chooser = T.Get<OpenFileDialog>(form, "openFileDialog_AddAttachment");
 
             chooser.FileName = embedded;
-            T.Answering(DialogResult.OK, () => T.Click(form, "toolStripButton1_Click"));
-            T.Answering(DialogResult.OK, () => T.Click(form, "toolStripButton1_Click"));
+            T.Answering(DialogResult.OK, () => T.Click(form, "toolStripButton_addAttachment_Click"));
+            T.Answering(DialogResult.OK, () => T.Click(form, "toolStripButton_addAttachment_Click"));
             chooser.FileName = linked;
             T.Answering(DialogResult.OK, () => T.Click(form, "toolStripButton_linkAttachment_Click"));
-            T.Cancelling(() => T.Click(form, "toolStripButton1_Click"));
+            T.Cancelling(() => T.Click(form, "toolStripButton_addAttachment_Click"));
             chooser.FileName = embedded;
             T.Cancelling(() => T.Click(form, "toolStripButton_linkAttachment_Click"));
 

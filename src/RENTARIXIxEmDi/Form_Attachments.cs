@@ -86,7 +86,7 @@ namespace de_rentarix_ixemdi
             resources.ApplyResources(this.toolStripButton_addAttachment, "toolStripButton_addAttachment");
             this.toolStripButton_addAttachment.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             this.toolStripButton_addAttachment.Name = "toolStripButton_addAttachment";
-            this.toolStripButton_addAttachment.Click += new System.EventHandler(this.toolStripButton1_Click);
+            this.toolStripButton_addAttachment.Click += new System.EventHandler(this.toolStripButton_addAttachment_Click);
             // 
             // toolStripButton_linkAttachment
             // 
@@ -308,7 +308,7 @@ namespace de_rentarix_ixemdi
             this.removeAttachment();
         }
 
-        private void toolStripButton1_Click(object sender, EventArgs e)
+        private void toolStripButton_addAttachment_Click(object sender, EventArgs e)
         {
             this.attachFile();
         }

@@ -790,7 +790,7 @@ namespace de_rentarix_ixemdi
         }
 
 
-        public void disableSelectedTasksInTaskList(bool setActive)
+        public void switchSelectedTasksInTaskList(bool setActive)
         {
             if (listView_TaskList.FocusedItem != null)
             {
@@ -1297,20 +1297,20 @@ namespace de_rentarix_ixemdi
         }
         private void enableSelectedTaskToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
-            this.disableSelectedTasksInTaskList(true);
+            this.switchSelectedTasksInTaskList(true);
         }
         private void toolStripButton_StopTasks_Click(object sender, System.EventArgs e)
         {
-            this.disableSelectedTasksInTaskList(false);
+            this.switchSelectedTasksInTaskList(false);
         }
 
         private void disableSelectedTasksToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
-            this.disableSelectedTasksInTaskList(false);
+            this.switchSelectedTasksInTaskList(false);
         }
         private void toolStripButton_RunTasks_Click(object sender, System.EventArgs e)
         {
-            this.disableSelectedTasksInTaskList(true);
+            this.switchSelectedTasksInTaskList(true);
         }
 
         private void aboutThisProgramToolStripMenuItem_Click(object sender, System.EventArgs e)
