@@ -159,10 +159,9 @@ namespace de_rentarix_ixemdi
             string ROM = rm.GetString("lbl_AttachAtOnce");
             string SOM = rm.GetString("lbl_AttachAtSending");
 
-            AttachedFile file = new AttachedFile();
             for (int i = 0; i < att.Count; i++)
             {
-                file = (AttachedFile)att[i];
+                AttachedFile file = (AttachedFile)att[i];
                 ListViewItem item = new ListViewItem(file.Location);
                 item.SubItems.Add(KBConvertToBestFit(file.SizeInBytes));
                 switch (file.LinkMode)
@@ -245,8 +244,7 @@ namespace de_rentarix_ixemdi
         {
             if (this.openFileDialog_AddAttachment.ShowDialog() == DialogResult.OK && openFileDialog_AddAttachment.FileName.Length > 0)
             {
-                AttachedFile newAttFile = new AttachedFile();
-                newAttFile = this.includeAttachment(this.openFileDialog_AddAttachment.FileName);
+                AttachedFile newAttFile = this.includeAttachment(this.openFileDialog_AddAttachment.FileName);
                 this.searchAndDestroyAttachment(this.openFileDialog_AddAttachment.FileName);
                 att.Add(newAttFile);
             }
@@ -258,8 +256,7 @@ namespace de_rentarix_ixemdi
         {
             if (this.openFileDialog_AddAttachment.ShowDialog() == DialogResult.OK && openFileDialog_AddAttachment.FileName.Length > 0)
             {
-                AttachedFile newAttFile = new AttachedFile();
-                newAttFile = this.linkAttachment(this.openFileDialog_AddAttachment.FileName);
+                AttachedFile newAttFile = this.linkAttachment(this.openFileDialog_AddAttachment.FileName);
                 this.searchAndDestroyAttachment(this.openFileDialog_AddAttachment.FileName);
                 att.Add(newAttFile);
             }
@@ -283,23 +280,23 @@ namespace de_rentarix_ixemdi
 
         private void removeAttachment()
         {
-             if (this.listView_Attachments.FocusedItem != null)
-             {
+            if (this.listView_Attachments.FocusedItem != null)
+            {
                 if (this.listView_Attachments.CheckedIndices.Count > 0)
                 {
                     foreach (int cbIndex in this.listView_Attachments.CheckedIndices)
                     {
-                                this.searchAndDestroyAttachment(
-                                    this.listView_Attachments.Items[cbIndex].Text);
-                            }
-                        }
-                        else
-                        {
-                            this.searchAndDestroyAttachment(
-                                this.listView_Attachments.FocusedItem.Text);
-                        }
-                       this.refreshAttachmentsListView();
-                        refreshButtonStati();
+                        this.searchAndDestroyAttachment(
+                            this.listView_Attachments.Items[cbIndex].Text);
+                    }
+                }
+                else
+                {
+                    this.searchAndDestroyAttachment(
+                        this.listView_Attachments.FocusedItem.Text);
+                }
+                this.refreshAttachmentsListView();
+                refreshButtonStati();
             }
         }
 

@@ -172,7 +172,6 @@ namespace de_rentarix_ixemdi
 
                 // size of mail incl. attachments
                 subNode = queueNode.SelectSingleNode("mail_size");
-                string tst = subNode.Attributes.GetNamedItem("type").Value;
                 NQT.doIncreaseMailSize = (subNode.Attributes.GetNamedItem("type").Value == "increasing");
                 NQT.FixMailSizeValue = System.Convert.ToInt16(subNode.Attributes.GetNamedItem("start_with_value").Value);
                 NQT.FixMailSizeUnit = subNode.Attributes.GetNamedItem("start_with_unit").Value;
@@ -235,7 +234,6 @@ namespace de_rentarix_ixemdi
                 if (subNode.ChildNodes.Count > 0)
                 {
                     de_rentarix_ixemdi.AttachedFile NA;
-                    int k = 0;
                     NQT.Attachments.Clear();
                     foreach (System.Xml.XmlNode AttNode in subNode.ChildNodes)
                     {
@@ -247,7 +245,6 @@ namespace de_rentarix_ixemdi
                         NA.Location = AttNode.Attributes.GetNamedItem("link").Value;
                         NA.ContentBase64 = AttNode.InnerText;
                         NQT.Attachments.Add(NA);
-                        k++;
                     }
                 }
 
@@ -276,8 +273,6 @@ namespace de_rentarix_ixemdi
                 TaskList.Add(NQT);
 
             }
-
-            queueNode = rootNode.FirstChild;
 
         }
 
@@ -465,7 +460,6 @@ namespace de_rentarix_ixemdi
             // if it exists, remove it
             if (RecentlyOpenedFiles.Contains(RecentFile))
             {
-                int i = RecentlyOpenedFiles.IndexOf(RecentFile);
                 RecentlyOpenedFiles.Remove(RecentFile);
             }
 
@@ -489,15 +483,13 @@ namespace de_rentarix_ixemdi
 
         private QueuedTask getQueuedTask(string TaskListId)
         {
-            int k = 0;
             foreach (QueuedTask QT in TaskList)
             {
                 string taskId = QT.TaskId.ToString();
                 if (taskId == TaskListId)
                 {
-                    return (QueuedTask) TaskList[k];
+                    return QT;
                 }
-                k++;
             }
             return null;
         }
@@ -707,8 +699,7 @@ namespace de_rentarix_ixemdi
                     }
                     if (saveFileDialog_SaveXML.FileName.Length > 0)
                     {
-                        string TMPSaveFileName = saveFileDialog_SaveXML.FileName;
-                        saveCurrentTaskList(TMPSaveFileName);
+                        saveCurrentTaskList(saveFileDialog_SaveXML.FileName);
                         if (!isTaskListSaved)
                         {
                             return;
@@ -775,17 +766,14 @@ namespace de_rentarix_ixemdi
 
         private void searchAndSwitch(string TaskListId, bool setActive)
         {
-            int k = 0;
             foreach (QueuedTask QT in TaskList)
             {
                 string taskId = QT.TaskId.ToString();
                 if (taskId == TaskListId)
                 {
                     QT.isActive = setActive;
-                    TaskList[k] = QT;
                     break;
                 }
-                k++;
             }
         }
 
@@ -816,7 +804,7 @@ namespace de_rentarix_ixemdi
         {
 
             // Elements Active?
-            listView_TaskList.Enabled = toolStripButton_AddTask.Enabled = listView_TaskList.Enabled = textBox_RunningLog.Enabled = TaskListPath != null;
+            listView_TaskList.Enabled = toolStripButton_AddTask.Enabled = textBox_RunningLog.Enabled = TaskListPath != null;
             contextMenuStrip_TaskList.Enabled = !isRunning;
             toolStripButton_StopTasks.Enabled = toolStripButton_DeleteTask.Enabled = toolStripButton_RunTasks.Enabled = TaskList.Count > 0;
 
@@ -897,18 +885,16 @@ namespace de_rentarix_ixemdi
 
         private void Base64StringToFile(string inString, string outFileName)
         {
+            try
             {
-                try
-                {
-                    byte[] bytes = System.Convert.FromBase64String(inString);
-                    System.IO.FileStream stream = new System.IO.FileStream(outFileName, System.IO.FileMode.Create, System.IO.FileAccess.Write);
-                    stream.Write(bytes, 0, bytes.Length);
-                    stream.Close();
-                }
-                catch (System.Exception ex)
-                {
-                    System.Windows.Forms.MessageBox.Show(ex.Message);
-                }
+                byte[] bytes = System.Convert.FromBase64String(inString);
+                System.IO.FileStream stream = new System.IO.FileStream(outFileName, System.IO.FileMode.Create, System.IO.FileAccess.Write);
+                stream.Write(bytes, 0, bytes.Length);
+                stream.Close();
+            }
+            catch (System.Exception ex)
+            {
+                System.Windows.Forms.MessageBox.Show(ex.Message);
             }
         }
 
@@ -1219,8 +1205,7 @@ namespace de_rentarix_ixemdi
                     }
                     if (saveFileDialog_SaveXML.FileName.Length > 0)
                     {
-                        string TMPSaveFileName = saveFileDialog_SaveXML.FileName;
-                        saveCurrentTaskList(TMPSaveFileName);
+                        saveCurrentTaskList(saveFileDialog_SaveXML.FileName);
                         e.Cancel = !isTaskListSaved;
                     }
                     else
