@@ -156,8 +156,8 @@ namespace de_rentarix_ixemdi
             this.listView_Attachments.Columns.Add(this.rm.GetString("lbl_AttachmentSize"), 70, HorizontalAlignment.Right);
             this.listView_Attachments.Columns.Add(this.rm.GetString("lbl_AttachmentBindingMode"), 100, HorizontalAlignment.Left);
 
-            string ROM = rm.GetString("lbl_AttachAtOnce");
-            string SOM = rm.GetString("lbl_AttachAtSending");
+            string AttachAtOnce = rm.GetString("lbl_AttachAtOnce");
+            string AttachAtSending = rm.GetString("lbl_AttachAtSending");
 
             for (int i = 0; i < att.Count; i++)
             {
@@ -167,10 +167,10 @@ namespace de_rentarix_ixemdi
                 switch (file.LinkMode)
                 {
                     case "at_once":
-                        item.SubItems.Add(ROM);
+                        item.SubItems.Add(AttachAtOnce);
                         break;
                     case "on_sending":
-                        item.SubItems.Add(SOM);
+                        item.SubItems.Add(AttachAtSending);
                         break;
                     default:
                         break;
