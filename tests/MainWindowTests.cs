@@ -222,6 +222,20 @@ namespace de_rentarix_ixemdi.Tests
         [Test]
         public void Settings_AreSavedAndHoldAfterAReload()
         {
+            // From fresh settings, saving a recent file keeps the other settings at their defaults
+            foreach (FileInfo file in Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData)).GetFiles("user.config", SearchOption.AllDirectories))
+                if (file.FullName.Contains(AppDomain.CurrentDomain.FriendlyName)) file.Delete();
+            T.Settings.Reload();
+            T.Settings["XmlDataFile"] = Path.Combine(T.NewDir(), "tasks.xml");
+            File.WriteAllText((string)T.Settings["XmlDataFile"], T.TwoTasks);
+            f = new Form_MainForm();
+            f.Show();
+            T.Call(f, "addRecentFile", "/somewhere/recent.xml");
+            T.Settings.Reload();
+            var saved = new[] { T.Settings["RecentFile1"], T.Settings["TmpDirectory"], T.Settings["SmtpPort"] };
+            T.Settings["TmpDirectory"] = T.NewDir();
+            Assert.AreEqual(new[] { "/somewhere/recent.xml", "tmp", "25" }, saved);
+
             var settings = new Form_Settings();
             settings.Controls["textBox_SmtpServer"].Text = "127.0.0.1";
             settings.Controls["textBox_SmtpPort"].Text = "2525";

@@ -8,6 +8,15 @@ namespace de_rentarix_ixemdi.Properties {
             get { return defaultInstance; }
         }
 
+        // Mono saves a user setting still at its default as empty, an assigned one as it is: so each is assigned before saving.
+        public Settings() {
+            this.SettingsSaving += (sender, e) => {
+                foreach (global::System.Configuration.SettingsProperty property in this.Properties) {
+                    this[property.Name] = this[property.Name];
+                }
+            };
+        }
+
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string XmlDataFile {
